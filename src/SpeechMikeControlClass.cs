@@ -1,0 +1,189 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace PIA.SpMikeCtrl
+{
+
+
+    /// <summary>
+    /// COM coclass wrapper. Its methods have no managed body, so every call goes through the
+    /// interop runtime to the registered component, and creating an instance fails if that class
+    /// GUID is not registered on the machine.
+    /// </summary>
+    [ComImport]
+    [TypeLibType(2)]
+    [Guid("AAA44754-CC81-4692-91AF-7064E58EB22A")]
+    [ClassInterface((short)0)]
+    [ComSourceInterfaces("PIA.SpMikeCtrl._DSpeechMikeControlEvents\0\0")]
+    public class SpeechMikeControlClass : ISpeechMikeControl, SpeechMikeControl, _DSpeechMikeControlEvents_Event
+    {
+        /// <summary>
+        /// Device options and events below are addressed by an int device ID. Per the interface,
+        /// whether the bDPMSupport flag changes which devices are reported is decided by the native
+        /// side.
+        /// </summary>
+        [DispId(1)]
+        public extern virtual void Initialize([In] bool bDPMSupport);
+
+        [DispId(2)]
+        public extern virtual void Deinitialize();
+
+        [DispId(3)]
+        public extern virtual void Activate();
+
+        [DispId(4)]
+        public extern virtual void Deactivate();
+
+        [DispId(5)]
+        public extern virtual void SetButtonEvent([In] int lDeviceID, [In] spmSpeechMikeButtons cbButtonNumber, [In] spmConfigurationEvents ceButtonEvent);
+
+        [DispId(6)]
+        public extern virtual void GetButtonEvent([In] int lDeviceID, [In] spmSpeechMikeButtons cbButtonNumber, out spmConfigurationEvents ceButtonEvent);
+
+        [DispId(7)]
+        public extern virtual void SetBarcodeTriggerButton([In] int lDeviceID, [In] spmSpeechMikeButtons cbButtonNumber, [In] bool bEnable);
+
+        [DispId(8)]
+        public extern virtual void GetBarcodeTriggerButton([In] int lDeviceID, [In] spmSpeechMikeButtons cbButtonNumber, out bool bEnabled);
+
+        [DispId(9)]
+        public extern virtual void SetFootControlButtonMessage([In] spmFootControlButtons button, [In] spmControlDeviceEvent message);
+
+        [DispId(10)]
+        public extern virtual void GetFootControlButtonMessage([In] spmFootControlButtons button, out spmControlDeviceEvent message);
+
+        [DispId(11)]
+        public extern virtual void SetLED([In] int lDeviceID, [In] int lIndex, [In] spmLEDColor LEDColor, [In] spmLEDState LEDState);
+
+        [DispId(12)]
+        public extern virtual void DisplayState([In] int lDeviceID, [In] spmDisplayState spmDisplayMode);
+
+        /// <summary>
+        /// Getter and setter share DispId 14 because they are the two halves of one indexed COM
+        /// property. Changing one id without the other splits the property at the IDispatch level,
+        /// and the same holds for every get_/set_ pair below.
+        /// </summary>
+        [DispId(14)]
+        public extern virtual bool get_Trackball([In] int lDeviceID);
+
+        [DispId(14)]
+        public extern virtual void set_Trackball([In] int lDeviceID, [In] bool pVal);
+
+        [DispId(15)]
+        public extern virtual bool get_SwitchClicks([In] int lDeviceID);
+
+        [DispId(15)]
+        public extern virtual void set_SwitchClicks([In] int lDeviceID, [In] bool pVal);
+
+        [DispId(16)]
+        public extern virtual bool get_ScrollWheel([In] int lDeviceID);
+
+        [DispId(16)]
+        public extern virtual void set_ScrollWheel([In] int lDeviceID, [In] bool pVal);
+
+        [DispId(17)]
+        public extern virtual bool get_ScrollWheelVolume([In] int lDeviceID);
+
+        [DispId(17)]
+        public extern virtual void set_ScrollWheelVolume([In] int lDeviceID, [In] bool pVal);
+
+        [DispId(18)]
+        public extern virtual bool get_Lock([In] int lDeviceID);
+
+        [DispId(18)]
+        public extern virtual void set_Lock([In] int lDeviceID, [In] bool pVal);
+
+        [DispId(19)]
+        public extern virtual spmBarcodeMode get_BarcodeMode([In] int lDeviceID);
+
+        [DispId(19)]
+        public extern virtual void set_BarcodeMode([In] int lDeviceID, [In] spmBarcodeMode pVal);
+
+        [DispId(20)]
+        public extern virtual bool get_LowPowerMode([In] int lDeviceID);
+
+        [DispId(20)]
+        public extern virtual void set_LowPowerMode([In] int lDeviceID, [In] bool pVal);
+
+        /// <summary>
+        /// Takes a positional index, unlike get_DeviceInfoFromId, which takes a device ID. The two
+        /// are not interchangeable, even though both are plain ints.
+        /// </summary>
+        [DispId(21)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public extern virtual CSpmDeviceInfo get_DeviceInfo([In] int index);
+
+        [DispId(22)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public extern virtual CSpmDeviceInfo get_DeviceInfoFromId([In] int lDeviceID);
+
+        [DispId(23)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public extern virtual CSpmDeviceCapabilities get_Capabilities([In] spmDeviceID devID);
+
+        /// <summary>
+        /// Unlike most device-ID parameters in this class, lDeviceID here carries no [In]
+        /// attribute. It is still passed by value.
+        /// </summary>
+        [DispId(24)]
+        public extern virtual spmTrackballSensitivity get_TrackballSensitivity(int lDeviceID);
+
+        [DispId(24)]
+        public extern virtual void set_TrackballSensitivity(int lDeviceID, [In] spmTrackballSensitivity pVal);
+
+        [DispId(25)]
+        public extern virtual void GetFootControlTypeButtonMessage([In] spmDeviceID type, [In] spmFootControlButtons button, out spmControlDeviceEvent message);
+
+        [DispId(26)]
+        public extern virtual void SetFootControlTypeButtonMessage([In] spmDeviceID type, [In] spmFootControlButtons button, [In] spmControlDeviceEvent message);
+
+        [DispId(27)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public extern virtual CBarcodeKeyboardSettings get_BarcodeKeyboardSettings(int lDeviceID);
+
+        [DispId(27)]
+        public extern virtual void set_BarcodeKeyboardSettings(int lDeviceID, [In, MarshalAs(UnmanagedType.Interface)] CBarcodeKeyboardSettings pVal);
+
+        [DispId(28)]
+        public extern virtual void GetFootControlPedalMessage([In] spmDeviceID type, [In] int pedal, out spmControlDeviceEvent message);
+
+        [DispId(29)]
+        public extern virtual void SetFootControlPedalMessage([In] spmDeviceID type, [In] int pedal, [In] spmControlDeviceEvent message);
+
+        [DispId(30)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public extern virtual CSpmDeviceConfiguration get_DeviceConfiguration([In] int lDeviceID);
+
+        /// <summary>
+        /// The buffer is marshalled as a VARIANT (UnmanagedType.Struct), so a managed array passed
+        /// here arrives as a SAFEARRAY inside a VARIANT. The result is then handed to
+        /// UpgradeFirmware.
+        /// </summary>
+        [DispId(31)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public extern virtual CFirmwareData CreateFirmwareData([In, MarshalAs(UnmanagedType.Struct)] object buffer);
+
+        /// <summary>
+        /// Progress and failure arrive asynchronously through SPMEventFirmwareUpgradeProgress and
+        /// SPMEventFirmwareTransferError, keyed by the same device ID.
+        /// </summary>
+        [DispId(32)]
+        public extern virtual void UpgradeFirmware([In] int lDeviceID, [In, MarshalAs(UnmanagedType.Interface)] CFirmwareData firmwareData);
+
+        /// <summary>
+        /// Returns the two most recent button events for the device, with the newest in
+        /// lastButtonEvent.
+        /// </summary>
+        [DispId(33)]
+        public extern virtual void GetLastButtonEvents([In] int lDeviceID, out spmControlDeviceEvent lastButtonEvent, out spmControlDeviceEvent buttonEventBeforeLast);
+
+        [DispId(34)]
+        public extern virtual spmEventMode get_EventMode(int lDeviceID);
+
+        [DispId(34)]
+        public extern virtual void set_EventMode(int lDeviceID, [In] spmEventMode pVal);
+
+        [DispId(35)]
+        public extern virtual void ResetToFactoryDefaults([In] int lDeviceID);
+    }
+}
