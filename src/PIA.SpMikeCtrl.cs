@@ -231,4 +231,34 @@ namespace PIA.SpMikeCtrl {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void UploadConfiguration();
     }
+    
+    /// <summary>
+    /// The objects below are handed out by the control. The first four are passed on as they
+    /// are, so they declare no members; CSpmDeviceConfiguration is reached through
+    /// ISpmDeviceConfiguration and carries its Guid.
+    /// </summary>
+    [Guid("E7101F67-35B3-4B55-8189-0B450802BB69")]
+    [ComImport()]
+    public interface CSpmDeviceInfo {
+    }
+    
+    [Guid("1982469E-DB6B-4FA3-9792-5F38723F2FD5")]
+    [ComImport()]
+    public interface CSpmDeviceCapabilities {
+    }
+    
+    [Guid("EC4F2F5D-7EC0-4F37-A18C-ECD216046D01")]
+    [ComImport()]
+    public interface CBarcodeKeyboardSettings {
+    }
+    
+    [Guid("E1FAF2B8-EAF9-410A-8E4B-817C52246071")]
+    [ComImport()]
+    public interface CFirmwareData {
+    }
+    
+    [Guid("4EF5A22A-BEEB-406C-ACD2-3E10D7D63B55")]
+    [ComImport()]
+    public interface CSpmDeviceConfiguration : ISpmDeviceConfiguration {
+    }
 }
