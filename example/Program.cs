@@ -1,0 +1,51 @@
+using System;
+using System.Runtime.InteropServices;
+using PIA.SpMikeCtrl;
+using PIA.SpMikeCtrl.Stubs;
+
+static class Program
+{
+    const int Mike = 1, FootControl = 2;
+
+    static void Main()
+    {
+        // The host's part: install the stand-in component and plug two devices.
+        var standIn = SpeechMikeStandIn.Register();
+        var mike = standIn.Plug(Mike, spmDeviceID.spmSpeechMikePremium3500);
+        standIn.Plug(FootControl, spmDeviceID.spmFootControlLFH2330);
+
+        // The application's part.
+        SpeechMikeControl control = new SpeechMikeControl();
+        control.Initialize(false);
+        control.Activate();
+        Console.WriteLine("Initialized and activated");
+
+        control.SetButtonEvent(Mike, spmSpeechMikeButtons.spmButton1, spmConfigurationEvents.spmEventRecord);
+        control.GetButtonEvent(Mike, spmSpeechMikeButtons.spmButton1, out spmConfigurationEvents buttonEvent);
+        Console.WriteLine($"Button 1 of device {Mike}: {buttonEvent}");
+
+        control.set_TrackballSensitivity(Mike, spmTrackballSensitivity.spmSensitivitySlow1);
+        Console.WriteLine($"Trackball sensitivity of device {Mike}: {control.get_TrackballSensitivity(Mike)}");
+
+        control.SetLED(Mike, 0, spmLEDColor.spmLEDRed, spmLEDState.spmLEDOn);
+        Console.WriteLine($"LED 0 of device {Mike} is now {mike.Leds[0]}");
+
+        mike.Press(spmControlDeviceEvent.spmRecordPressed);
+        mike.Press(spmControlDeviceEvent.spmRecordReleased);
+        control.GetLastButtonEvents(Mike, out spmControlDeviceEvent last, out spmControlDeviceEvent beforeLast);
+        Console.WriteLine($"Last button events of device {Mike}: {last}, before it {beforeLast}");
+
+        try
+        {
+            control.get_Trackball(99);
+        }
+        catch (COMException e)
+        {
+            Console.WriteLine($"Device 99: {(spmError)e.ErrorCode}");
+        }
+
+        control.Deactivate();
+        control.Deinitialize();
+        Console.WriteLine("Deactivated and deinitialized");
+    }
+}
