@@ -20,6 +20,7 @@ namespace PIA.SpMikeCtrl
     /// Managed face of the _DSpeechMikeControlEvents source interface: one event for each sink
     /// method, named as that method.
     /// </summary>
+    [ComEventInterface(typeof(_DSpeechMikeControlEvents), typeof(_DSpeechMikeControlEvents_EventProvider))]
     [ComVisible(false)]
     public interface _DSpeechMikeControlEvents_Event
     {
