@@ -9,16 +9,22 @@ static class Program
 
     static void Main()
     {
-        // The host's part: install the stand-in component and plug two devices.
+        // The host's part: install the stand-in component.
         var standIn = SpeechMikeStandIn.Register();
-        var mike = standIn.Plug(Mike, spmDeviceID.spmSpeechMikePremium3500);
-        standIn.Plug(FootControl, spmDeviceID.spmFootControlLFH2330);
 
         // The application's part.
         SpeechMikeControl control = new SpeechMikeControl();
+        var events = new _DSpeechMikeControlEvents_EventProvider(control);
+        events.SPMEventDeviceConnected += id => Console.WriteLine($"Event: device {id} connected");
+        events.SPMEventButton += (id, e) => Console.WriteLine($"Event: device {id} button {e}");
+        events.SPMEventFirmwareUpgradeProgress += (id, percent) => Console.WriteLine($"Event: device {id} firmware upgrade at {percent}%");
         control.Initialize(false);
         control.Activate();
         Console.WriteLine("Initialized and activated");
+
+        // The host's part: two devices are plugged in.
+        var mike = standIn.Plug(Mike, spmDeviceID.spmSpeechMikePremium3500);
+        standIn.Plug(FootControl, spmDeviceID.spmFootControlLFH2330);
 
         control.SetButtonEvent(Mike, spmSpeechMikeButtons.spmButton1, spmConfigurationEvents.spmEventRecord);
         control.GetButtonEvent(Mike, spmSpeechMikeButtons.spmButton1, out spmConfigurationEvents buttonEvent);
@@ -34,6 +40,9 @@ static class Program
         mike.Press(spmControlDeviceEvent.spmRecordReleased);
         control.GetLastButtonEvents(Mike, out spmControlDeviceEvent last, out spmControlDeviceEvent beforeLast);
         Console.WriteLine($"Last button events of device {Mike}: {last}, before it {beforeLast}");
+
+        Console.WriteLine($"Upgrading the firmware of device {Mike}");
+        control.UpgradeFirmware(Mike, control.CreateFirmwareData(new byte[1000]));
 
         try
         {

@@ -1,16 +1,22 @@
 // Stand-in for the native control component and the devices it drives, neither of which can be
 // had here. Register() does what installing the component does on Windows: it registers a class
 // factory for SpeechMikeControlClass's CLSID, so that `new SpeechMikeControl()` reaches this
-// object through COM. The host (the example or a test) plugs and unplugs devices and acts on them.
+// object through COM. The host (the example or a test) plugs and unplugs devices and acts on them;
+// while the control is active, what happens on a device reaches every advised event sink.
 namespace PIA.SpMikeCtrl.Stubs
 {
     using System;
     using System.Collections.Generic;
     using System.Linq;
     using System.Runtime.InteropServices;
+    using System.Runtime.InteropServices.ComTypes;
 
-    public sealed class SpeechMikeStandIn : ISpeechMikeControl
+    public sealed class SpeechMikeStandIn : ISpeechMikeControl, IConnectionPointContainer, IConnectionPoint
     {
+        const int FirmwareBlockSize = 256;
+        readonly Dictionary<int, _DSpeechMikeControlEvents> sinks = new Dictionary<int, _DSpeechMikeControlEvents>();
+        int lastCookie;
+        bool active;
         readonly List<StandInDevice> devices = new List<StandInDevice>();
         readonly Dictionary<string, object> footControls = new Dictionary<string, object>();
         bool initialized;
@@ -25,12 +31,24 @@ namespace PIA.SpMikeCtrl.Stubs
 
         public StandInDevice Plug(int lDeviceID, spmDeviceID model)
         {
-            var device = new StandInDevice(lDeviceID, model);
+            var device = new StandInDevice(this, lDeviceID, model);
             devices.Add(device);
+            Send(sink => sink.SPMEventDeviceConnected(lDeviceID));
             return device;
         }
 
-        public void Unplug(int lDeviceID) => devices.Remove(Device(lDeviceID));
+        public void Unplug(int lDeviceID)
+        {
+            devices.Remove(Device(lDeviceID));
+            Send(sink => sink.SPMEventDeviceDisconnected(lDeviceID));
+        }
+
+        internal void Send(Action<_DSpeechMikeControlEvents> send)
+        {
+            if (active)
+                foreach (var sink in sinks.Values.ToList())
+                    send(sink);
+        }
 
         internal static COMException Fail(spmError error) => new COMException(error.ToString(), (int)error);
 
@@ -61,12 +79,20 @@ namespace PIA.SpMikeCtrl.Stubs
         public void Deinitialize()
         {
             CheckInitialized();
-            initialized = false;
+            initialized = active = false;
         }
 
-        public void Activate() => CheckInitialized();
+        public void Activate()
+        {
+            CheckInitialized();
+            active = true;
+        }
 
-        public void Deactivate() => CheckInitialized();
+        public void Deactivate()
+        {
+            CheckInitialized();
+            active = false;
+        }
 
         public void SetButtonEvent(int lDeviceID, spmSpeechMikeButtons cbButtonNumber, spmConfigurationEvents ceButtonEvent) => Settings(lDeviceID)["ButtonEvent" + cbButtonNumber] = ceButtonEvent;
         public void GetButtonEvent(int lDeviceID, spmSpeechMikeButtons cbButtonNumber, out spmConfigurationEvents ceButtonEvent) => ceButtonEvent = Read<spmConfigurationEvents>(Settings(lDeviceID), "ButtonEvent" + cbButtonNumber);
@@ -144,9 +170,26 @@ namespace PIA.SpMikeCtrl.Stubs
             return new StandInConfiguration { Device = Device(lDeviceID) };
         }
 
-        public CFirmwareData CreateFirmwareData(object buffer) => throw Fail(spmError.spmNOTIMPL);
+        public CFirmwareData CreateFirmwareData(object buffer)
+        {
+            CheckInitialized();
+            return new StandInFirmwareData { Image = buffer as byte[] ?? throw Fail(spmError.spmErrInvalidParameter) };
+        }
 
-        public void UpgradeFirmware(int lDeviceID, CFirmwareData firmwareData) => throw Fail(spmError.spmNOTIMPL);
+        public void UpgradeFirmware(int lDeviceID, CFirmwareData firmwareData)
+        {
+            CheckInitialized();
+            Device(lDeviceID);
+            byte[] image = ((StandInFirmwareData)firmwareData).Image;
+            if (image.Length == 0)
+                Send(sink => sink.SPMEventFirmwareTransferError(lDeviceID, spmFirmwareTransferError.spmFirmwareTransferErrorCorrupt));
+            for (long sent = 0; sent < image.Length; )
+            {
+                sent = Math.Min(image.Length, sent + FirmwareBlockSize);
+                int percent = (int)(sent * 100 / image.Length);
+                Send(sink => sink.SPMEventFirmwareUpgradeProgress(lDeviceID, percent));
+            }
+        }
 
         public void GetLastButtonEvents(int lDeviceID, out spmControlDeviceEvent lastButtonEvent, out spmControlDeviceEvent buttonEventBeforeLast)
         {
@@ -157,6 +200,26 @@ namespace PIA.SpMikeCtrl.Stubs
         }
 
         public void ResetToFactoryDefaults(int lDeviceID) => Settings(lDeviceID).Clear();
+
+        public void FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP)
+        {
+            if (riid != typeof(_DSpeechMikeControlEvents).GUID)
+                throw new COMException("CONNECT_E_NOCONNECTION", unchecked((int)0x80040200));
+            ppCP = this;
+        }
+
+        public void Advise(object pUnkSink, out int pdwCookie)
+        {
+            sinks.Add(++lastCookie, (_DSpeechMikeControlEvents)pUnkSink);
+            pdwCookie = lastCookie;
+        }
+
+        public void Unadvise(int dwCookie) => sinks.Remove(dwCookie);
+
+        public void EnumConnectionPoints(out IEnumConnectionPoints ppEnum) => throw new NotImplementedException();
+        public void GetConnectionInterface(out Guid pIID) => throw new NotImplementedException();
+        public void GetConnectionPointContainer(out IConnectionPointContainer ppCPC) => throw new NotImplementedException();
+        public void EnumConnections(out IEnumConnections ppEnum) => throw new NotImplementedException();
 
         [DllImport("ole32.dll")]
         static extern int CoRegisterClassObject(ref Guid clsid, [MarshalAs(UnmanagedType.IUnknown)] object factory, int ctx, int flags, out int cookie);
@@ -197,8 +260,11 @@ namespace PIA.SpMikeCtrl.Stubs
         internal readonly Dictionary<string, object> Settings = new Dictionary<string, object>();
         internal spmControlDeviceEvent LastButtonEvent, ButtonEventBeforeLast;
 
-        internal StandInDevice(int id, spmDeviceID model)
+        readonly SpeechMikeStandIn standIn;
+
+        internal StandInDevice(SpeechMikeStandIn standIn, int id, spmDeviceID model)
         {
+            this.standIn = standIn;
             Id = id;
             Model = model;
         }
@@ -207,7 +273,11 @@ namespace PIA.SpMikeCtrl.Stubs
         {
             ButtonEventBeforeLast = LastButtonEvent;
             LastButtonEvent = buttonEvent;
+            Send((sink, id) => sink.SPMEventButton(id, buttonEvent));
         }
+
+        /// <summary>Sends any device event, given this device's ID, to the advised sinks.</summary>
+        public void Send(Action<_DSpeechMikeControlEvents, int> send) => standIn.Send(sink => send(sink, Id));
     }
 
     public sealed class StandInCapabilities : CSpmDeviceCapabilities
@@ -220,5 +290,10 @@ namespace PIA.SpMikeCtrl.Stubs
         public StandInDevice Device;
 
         public void UploadConfiguration() => Device.Uploads++;
+    }
+
+    public sealed class StandInFirmwareData : CFirmwareData
+    {
+        public byte[] Image;
     }
 }

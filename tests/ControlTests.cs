@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using PIA.SpMikeCtrl;
 using PIA.SpMikeCtrl.Stubs;
@@ -164,5 +165,65 @@ public class ControlTests
         control.ResetToFactoryDefaults(Mike);
         Assert.False(control.get_Lock(Mike));
         Assert.True(control.get_Lock(FootControl));
+    }
+
+    [Fact]
+    public void DeliversDeviceEventsToHandlers()
+    {
+        var events = new _DSpeechMikeControlEvents_EventProvider(control);
+        var log = new List<string>();
+        _DSpeechMikeControlEvents_SPMEventButtonEventHandler first = (id, e) => log.Add($"button {id} {e}");
+        events.SPMEventButton += first;
+        events.SPMEventButton += (id, e) => log.Add($"second {e}");
+        events.SPMEventDeviceConnected += id => log.Add($"connected {id}");
+        events.SPMEventDeviceDisconnected += id => log.Add($"disconnected {id}");
+        events.SPMEventBarcode += (int id, ref string text) => { log.Add($"barcode {text}"); text = "read"; };
+        events.SPMEventBatteryStatusChanged += (id, status) => log.Add($"battery {status}");
+        events.SPMEventUSBGapDetected += id => log.Add($"gap detected {id}");
+        events.SPMEventWirelessStatusChanged += (id, status) => log.Add($"wireless {status}");
+        events.SPMEventDockStatusChanged += (id, status) => log.Add($"dock {status}");
+        events.SPMEventUSBGap += (id, gaps) => log.Add($"gaps {gaps}");
+        events.SPMEventMotionControl += (id, motion) => log.Add($"motion {motion}");
+        events.SPMEventRemoteControlStatusChanged += (id, status) => log.Add($"remote {status}");
+        control.Activate();
+
+        standIn.Plug(3, spmDeviceID.spmSpeechMikeAir3000);
+        mike.Press(spmControlDeviceEvent.spmRecordPressed);
+        string barcode = "4711";
+        mike.Send((sink, id) =>
+        {
+            sink.SPMEventBarcode(id, ref barcode);
+            sink.SPMEventBatteryStatusChanged(id, spmBatteryStatus.spmBatteryStatusLow);
+            sink.SPMEventUSBGapDetected(id);
+            sink.SPMEventWirelessStatusChanged(id, spmWirelessStatus.spmWirelessStatusOutOfRange);
+            sink.SPMEventDockStatusChanged(id, spmDockStatus.spmDockStatusDocked);
+            sink.SPMEventUSBGap(id, 7);
+            sink.SPMEventMotionControl(id, spmMotionControlEvent.spmMotionControlLaidDown);
+            sink.SPMEventRemoteControlStatusChanged(id, spmRemoteControlStatus.spmRemoteControlStatusConnected);
+        });
+        standIn.Unplug(3);
+        events.SPMEventButton -= first;
+        mike.Press(spmControlDeviceEvent.spmRecordReleased);
+
+        Assert.Equal(new[] { "connected 3", "button 1 spmRecordPressed", "second spmRecordPressed", "barcode 4711",
+            "battery spmBatteryStatusLow", "gap detected 1", "wireless spmWirelessStatusOutOfRange", "dock spmDockStatusDocked",
+            "gaps 7", "motion spmMotionControlLaidDown", "remote spmRemoteControlStatusConnected", "disconnected 3",
+            "second spmRecordReleased" }, log);
+        Assert.Equal("read", barcode);
+    }
+
+    [Fact]
+    public void UpgradesFirmwareWithProgress()
+    {
+        var events = new _DSpeechMikeControlEvents_EventProvider(control);
+        var progress = new List<string>();
+        events.SPMEventFirmwareUpgradeProgress += (id, percent) => progress.Add($"{id} {percent}%");
+        events.SPMEventFirmwareTransferError += (id, error) => progress.Add($"{id} {error}");
+        control.Activate();
+
+        control.UpgradeFirmware(Mike, control.CreateFirmwareData(new byte[600]));
+        control.UpgradeFirmware(Mike, control.CreateFirmwareData(new byte[0]));
+        Assert.Equal(new[] { "1 42%", "1 85%", "1 100%", "1 spmFirmwareTransferErrorCorrupt" }, progress);
+        AssertFails(spmError.spmErrInvalidParameter, () => control.CreateFirmwareData("image"));
     }
 }
