@@ -14,12 +14,11 @@ namespace PIA.SpMikeCtrl.Stubs
     public sealed class SpeechMikeStandIn : ISpeechMikeControl, IConnectionPointContainer, IConnectionPoint
     {
         const int FirmwareBlockSize = 256;
-        readonly Dictionary<int, _DSpeechMikeControlEvents> sinks = new Dictionary<int, _DSpeechMikeControlEvents>();
-        int lastCookie;
-        bool active;
         readonly List<StandInDevice> devices = new List<StandInDevice>();
         readonly Dictionary<string, object> footControls = new Dictionary<string, object>();
-        bool initialized;
+        readonly Dictionary<int, _DSpeechMikeControlEvents> sinks = new Dictionary<int, _DSpeechMikeControlEvents>();
+        int lastCookie;
+        bool initialized, active;
 
         public static SpeechMikeStandIn Register()
         {
@@ -39,8 +38,8 @@ namespace PIA.SpMikeCtrl.Stubs
 
         public void Unplug(int lDeviceID)
         {
-            devices.Remove(Device(lDeviceID));
-            Send(sink => sink.SPMEventDeviceDisconnected(lDeviceID));
+            if (devices.RemoveAll(d => d.Id == lDeviceID) > 0)
+                Send(sink => sink.SPMEventDeviceDisconnected(lDeviceID));
         }
 
         internal void Send(Action<_DSpeechMikeControlEvents> send)
@@ -50,7 +49,7 @@ namespace PIA.SpMikeCtrl.Stubs
                     send(sink);
         }
 
-        internal static COMException Fail(spmError error) => new COMException(error.ToString(), (int)error);
+        static COMException Fail(spmError error) => new COMException(error.ToString(), (int)error);
 
         void CheckInitialized()
         {
@@ -58,13 +57,13 @@ namespace PIA.SpMikeCtrl.Stubs
                 throw Fail(spmError.spmErrNotInitialized);
         }
 
-        StandInDevice Device(int lDeviceID) => devices.FirstOrDefault(d => d.Id == lDeviceID) ?? throw Fail(spmError.spmErrInvalidDeviceID);
-
-        Dictionary<string, object> Settings(int lDeviceID)
+        StandInDevice Device(int lDeviceID)
         {
             CheckInitialized();
-            return Device(lDeviceID).Settings;
+            return devices.FirstOrDefault(d => d.Id == lDeviceID) ?? throw Fail(spmError.spmErrInvalidDeviceID);
         }
+
+        Dictionary<string, object> Settings(int lDeviceID) => Device(lDeviceID).Settings;
 
         Dictionary<string, object> FootControls()
         {
@@ -108,7 +107,6 @@ namespace PIA.SpMikeCtrl.Stubs
 
         public void SetLED(int lDeviceID, int lIndex, spmLEDColor LEDColor, spmLEDState LEDState)
         {
-            CheckInitialized();
             var leds = Device(lDeviceID).Leds;
             if (LEDState != spmLEDState.spmAllLEDsOff)
                 leds[lIndex] = (LEDColor, LEDState);
@@ -117,11 +115,7 @@ namespace PIA.SpMikeCtrl.Stubs
                     leds[index] = (leds[index].Color, spmLEDState.spmLEDOff);
         }
 
-        public void DisplayState(int lDeviceID, spmDisplayState spmDisplayMode)
-        {
-            CheckInitialized();
-            Device(lDeviceID).Display = spmDisplayMode;
-        }
+        public void DisplayState(int lDeviceID, spmDisplayState spmDisplayMode) => Device(lDeviceID).Display = spmDisplayMode;
 
         public bool get_Trackball(int lDeviceID) => Read<bool>(Settings(lDeviceID), "Trackball");
         public void set_Trackball(int lDeviceID, bool pVal) => Settings(lDeviceID)["Trackball"] = pVal;
@@ -152,11 +146,7 @@ namespace PIA.SpMikeCtrl.Stubs
             return devices[index];
         }
 
-        public CSpmDeviceInfo get_DeviceInfoFromId(int lDeviceID)
-        {
-            CheckInitialized();
-            return Device(lDeviceID);
-        }
+        public CSpmDeviceInfo get_DeviceInfoFromId(int lDeviceID) => Device(lDeviceID);
 
         public CSpmDeviceCapabilities get_Capabilities(spmDeviceID devID)
         {
@@ -164,11 +154,7 @@ namespace PIA.SpMikeCtrl.Stubs
             return new StandInCapabilities { Model = devID };
         }
 
-        public CSpmDeviceConfiguration get_DeviceConfiguration(int lDeviceID)
-        {
-            CheckInitialized();
-            return new StandInConfiguration { Device = Device(lDeviceID) };
-        }
+        public CSpmDeviceConfiguration get_DeviceConfiguration(int lDeviceID) => new StandInConfiguration { Device = Device(lDeviceID) };
 
         public CFirmwareData CreateFirmwareData(object buffer)
         {
@@ -178,8 +164,7 @@ namespace PIA.SpMikeCtrl.Stubs
 
         public void UpgradeFirmware(int lDeviceID, CFirmwareData firmwareData)
         {
-            CheckInitialized();
-            Device(lDeviceID);
+            Device(lDeviceID); // fails for a device that is not plugged
             byte[] image = ((StandInFirmwareData)firmwareData).Image;
             if (image.Length == 0)
                 Send(sink => sink.SPMEventFirmwareTransferError(lDeviceID, spmFirmwareTransferError.spmFirmwareTransferErrorCorrupt));
@@ -193,7 +178,6 @@ namespace PIA.SpMikeCtrl.Stubs
 
         public void GetLastButtonEvents(int lDeviceID, out spmControlDeviceEvent lastButtonEvent, out spmControlDeviceEvent buttonEventBeforeLast)
         {
-            CheckInitialized();
             var device = Device(lDeviceID);
             lastButtonEvent = device.LastButtonEvent;
             buttonEventBeforeLast = device.ButtonEventBeforeLast;
