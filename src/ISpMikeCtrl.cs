@@ -81,13 +81,13 @@ namespace PIA.SpMikeCtrl
     }
 
     /// <summary>
-    /// Dispatch-only interface (InterfaceType 2). Events are matched by DispId, not by order or
+    /// Dispatch-only interface (InterfaceIsIDispatch). Events are matched by DispId, not by order or
     /// name, so the DispIds 1 to 13 here are the wire contract with the native event source.
     /// </summary>
     [ComImport]
     [Guid("D7540EDE-E5D5-422C-AD4A-A7324431F640")]
-    [InterfaceType(2)]
-    [TypeLibType(4096)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface _DSpeechMikeControlEvents
     {
         [DispId(1)]

@@ -5,11 +5,11 @@ namespace PIA.SpMikeCtrl {
     
     
     /// <summary>
-    /// The flags value 4160 is TypeLibTypeFlags.FDual | FDispatchable (0x1040), so callers can bind
-    /// early through the vtable or late through IDispatch. Members are called by their slot
+    /// The interface is dual and dispatchable, so callers can bind early through the vtable or
+    /// late through IDispatch. Members are called by their slot
     /// position, so their declaration order must not change.
     /// </summary>
-    [TypeLibType(((short)(4160)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("D153FC68-6086-4AC4-BB4D-B2E042988A41")]
     [ComImport()]
     public interface ISpeechMikeControl {
@@ -222,7 +222,7 @@ namespace PIA.SpMikeCtrl {
     /// it by that ID. Early-bound calls use its slot position, so adding members above it would
     /// shift which native method gets called.
     /// </summary>
-    [TypeLibType(((short)(4160)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("4EF5A22A-BEEB-406C-ACD2-3E10D7D63B55")]
     [ComImport()]
     public interface ISpmDeviceConfiguration {

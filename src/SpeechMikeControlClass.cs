@@ -12,9 +12,9 @@ namespace PIA.SpMikeCtrl
     /// GUID is not registered on the machine.
     /// </summary>
     [ComImport]
-    [TypeLibType(2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("AAA44754-CC81-4692-91AF-7064E58EB22A")]
-    [ClassInterface((short)0)]
+    [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("PIA.SpMikeCtrl._DSpeechMikeControlEvents\0\0")]
     public class SpeechMikeControlClass : ISpeechMikeControl, SpeechMikeControl, _DSpeechMikeControlEvents_Event
     {
